@@ -1,0 +1,329 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace loto6
+{
+    class ClassMakeGraph
+    {
+
+        //グラフイメージ作成
+        public Bitmap DrawKekka(List<string> st, int hitotunokosuuu, ImageList imageList)
+        {
+
+            // Top of the current row. It starts at 20 and moves down only on even set indexes, so
+            // the odd set shares the row of the even set before it.
+            int ze = 20;
+
+            try
+            {
+                string[] conv;
+                int limit = st.Count;
+
+                int[,] matrix = new int[limit, hitotunokosuuu];
+
+                for (int i = 0; i < limit; i++)
+                {
+                    conv = st[i].Split(',');
+                    for (int j = 0; j < hitotunokosuuu; j++)
+                    {
+                        // A line with too few fields leaves its row as zeros, and zero slots are
+                        // not drawn.
+                        if (conv.Length > hitotunokosuuu - 1)
+                        {
+                            matrix[i, j] = Convert.ToInt32(conv[j]);
+                        }
+                    }
+                }
+
+                Bitmap bmp = new Bitmap(530, 280);
+                // Ball width and horizontal step. Balls are 37 high.
+                int kamo = 35;
+
+                Graphics g = Graphics.FromImage(bmp);
+                SolidBrush sb = new SolidBrush(Color.Blue);
+                g.FillRectangle(sb, g.VisibleClipBounds);
+
+                for (int i = 0; i < st.Count; i++)
+                {
+
+                    // Even indexes 0 to 8 go in the left column at x=40, every other index in the
+                    // right column at x=310. Rows step by 55: 20, 75, 130, 185, 240. A set past
+                    // index 9 keeps drawing on the last row.
+                    switch (i)
+                    {
+                        case 0:
+                        case 2:
+                        case 4:
+                        case 6:
+                        case 8:
+                            int normal;
+                            if (i <= 0)
+                            {
+                                normal = 40;
+
+                            }
+                            else
+                            {
+                                ze = ze + 55; normal = 40;
+                            }
+                            if (matrix[i, 0] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, kamo, 37);
+                            if (matrix[i, 1] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + kamo, ze, kamo, 37);
+                            if (matrix[i, 2] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + kamo * 2, ze, kamo, 37);
+                            if (matrix[i, 3] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + kamo * 3, ze, kamo, 37);
+                            if (matrix[i, 4] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
+                            // Slots 5 and 6 are drawn only when the set is long enough, so the
+                            // matrix is never read past its width.
+                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
+
+                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
+                            break;
+                        default:
+                            normal = 310;
+
+                            if (matrix[i, 0] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, kamo, 37);
+                            if (matrix[i, 1] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + kamo, ze, kamo, 37);
+                            if (matrix[i, 2] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + kamo * 2, ze, kamo, 37);
+                            if (matrix[i, 3] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + kamo * 3, ze, kamo, 37);
+                            if (matrix[i, 4] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
+                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
+
+                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
+                            break;
+                    }
+
+                }
+
+                return bmp;
+            }
+            catch (Exception z)
+            {
+                MessageBox.Show(z + "予想エラー", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+        }
+
+
+        //グラフイメージ作成
+        public Bitmap DrawKekka2(List<int[]> st, int hitotunokosuuu, ImageList imageList)
+        {
+            
+            try 
+            {
+
+                int limit = st.Count;
+
+                int[,] matrix = new int[limit, hitotunokosuuu];
+
+                for (int i = 0; i < limit; i++)
+                {
+                    int[] conv = st[i];
+                    for (int j = 0; j < hitotunokosuuu; j++)
+                    {
+                        // A set shorter than hitotunokosuuu is left as zeros and so is not drawn.
+                        if (conv.Length > hitotunokosuuu - 1)
+                        {
+                            matrix[i, j] = conv[j];
+                        }
+                    }
+                }
+
+
+                Bitmap bmp = new Bitmap(530, 280);
+                int ze = 20;
+
+                Graphics g = Graphics.FromImage(bmp);
+                g.FillRectangle(Brushes.Blue, g.VisibleClipBounds);
+
+                for (int i = 0; i < st.Count; i++)
+                {
+                    switch (i)
+                    {
+                        case 0:
+                        case 2:
+                        case 4:
+                        case 6:
+                        case 8:
+                            int normal;
+                            if (i <= 0)
+                            {
+                                normal = 40;
+
+                            }
+                            else
+                            {
+                                ze = ze + 50; normal = 40;
+                            }
+                            if (matrix[i, 0] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, 39, 37);
+                            if (matrix[i, 1] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + 39, ze, 39, 37);
+                            if (matrix[i, 2] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + 39 * 2, ze, 39, 37);
+                            if (matrix[i, 3] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
+                            if (matrix[i, 4] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
+                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
+
+                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
+                            break;
+                        default:
+                            normal = 310;
+
+                            if (matrix[i, 0] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, 39, 37);
+                            if (matrix[i, 1] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + 39, ze, 39, 37);
+                            if (matrix[i, 2] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + 39 * 2, ze, 39, 37);
+                            if (matrix[i, 3] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
+                            if (matrix[i, 4] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
+                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
+
+                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
+                            break;
+                    }
+
+                }
+                return bmp;
+            }
+            catch(Exception z)
+            {
+                MessageBox.Show(z + "予想エラー", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+        }
+
+
+        //Graph作成
+        public static void ChartMake(Chart chart1, int[] atai,int begin,int end)
+        {
+            //グラフ描画設定
+
+            chart1.ChartAreas.Clear();
+            ChartArea chartArea = new ChartArea("ChartArea1");
+            chartArea.Area3DStyle.Enable3D = false;    // true：3D表示
+            chartArea.BackColor = Color.FromArgb(244, 221, 233);// 背景色
+            chart1.ChartAreas.Add(chartArea);
+
+            //ラインの作成
+            chart1.Series.Clear();
+            chart1.Series.Add("Series1");
+            chart1.Series["Series1"].IsVisibleInLegend = true;         // 凡例見える
+            chart1.Series["Series1"].LegendText = "出現個数";          // 凡例テキスト
+            chart1.Series["Series1"].IsValueShownAsLabel = false;      //Graah数表示
+            chart1.Series["Series1"].ChartType = SeriesChartType.Column;    // 棒グラフ
+            chart1.Series["Series1"].BorderWidth = 3;  // 太さ
+            chart1.Series["Series1"].Color = Color.FromArgb(147, 23, 23);
+            // Values are plotted on the secondary Y axis.
+            chart1.Series["Series1"].YAxisType = AxisType.Secondary;
+          
+            Series seriesMax = new Series();
+
+            // グラフ描画
+            for (int i = begin; i < end; i++)
+            { 
+                chart1.Series["Series1"].Points.AddXY(i, atai[i]); 
+            }
+        }
+
+        //番号作成
+        //空き部分に値を変更挿入
+        private List<int> MakeSuuzi(IEnumerable<int> replaseNumber, int[] noNumber)
+        {
+            var tempInt = replaseNumber.Where(i => i != 0).ToList();
+            while (tempInt.Count < 6)
+            {
+                // The bounds are passed as 1 and 43. Their meaning depends on RandomNum.
+                int data = ClassMakeNumber.RandomNum(1, 43);
+                if (!tempInt.Contains(data) && !noNumber.Contains(data))
+                {
+                    tempInt.Add(data);
+                }
+            }
+            return tempInt;
+          }
+        //合計計算
+        private int SumRsult(IEnumerable<int> r)
+        {
+            return r.Sum();
+        }
+        //結果作成
+        public List<int[]>   MakeResult(int kurikaesi, int hitotunokosuu, int[] replaseNumber,int[] noNumber,int min,int max)
+        {
+           
+            
+            List<int> kekka = new List<int>();
+            List<int[]> kekkaAll = new List<int[]>();
+
+            //予想の個数
+            try
+            {
+                //set kurikaesi
+                for (int k = 0; k < kurikaesi; k++)
+                {
+                    kekka.Clear();
+
+                    int heikin = 0;
+                    int count = 0;
+                    do
+                    {
+                         kekka.Clear();
+                        //空き部分に値を変更挿入
+                        kekka = MakeSuuzi(replaseNumber, noNumber);
+                        
+                        count++;
+                        //合計による正規化
+                        heikin = SumRsult(kekka);
+
+                        ClassMakeNumber.DaisyusaKeisan(kekka.ToArray());
+
+                    } while (heikin < min || heikin > max);
+
+                    //順番に並び変える
+                    kekka.Sort();
+                    // A new array per set, so clearing kekka on the next pass does not change sets
+                    // already stored.
+                    kekkaAll.Add( kekka.ToArray());
+                }
+                return kekkaAll;
+
+            }
+            catch (Exception z)
+            {
+                noby.Message (z.ToString());
+                return null;
+
+            }
+        }
+
+        
+
+
+
+    }
+}

@@ -1,0 +1,434 @@
+namespace loto6
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public class ClassYosouTane
+    {
+        /// <summary>
+        /// Buckets the first seven entries into five ranges set by Vari.syudanRange; slots 5 and 6
+        /// of the result always stay 0. t needs at least 7 elements, so a draw with a bonus number
+        /// is expected.
+        /// </summary>
+        public int[] SyudanTane(int[] t)
+        {
+            int[] numArray = new int[7];
+            for (int i = 0; i < 7; i++)
+            {
+                numArray[i] = 0;
+            }
+            for (int j = 0; j < 7; j++)
+            {
+                if ((t[j] >= Vari.syudanRange[0]) && (t[j] <= Vari.syudanRange[1]))
+                {
+                    numArray[0]++;
+                }
+                else if ((t[j] > Vari.syudanRange[1]) && (t[j] <= Vari.syudanRange[2]))
+                {
+                    numArray[1]++;
+                }
+                else if ((t[j] > Vari.syudanRange[2]) && (t[j] <= Vari.syudanRange[3]))
+                {
+                    numArray[2]++;
+                }
+                else if ((t[j] > Vari.syudanRange[3]) && (t[j] <= Vari.syudanRange[4]))
+                {
+                    numArray[3]++;
+                }
+                else if ((t[j] > Vari.syudanRange[4]) && (t[j] <= Vari.syudanRange[5]))
+                {
+                    numArray[4]++;
+                }
+            }
+            return numArray;
+        }
+
+        public List<int[]> Syudan(List<int[]> itemNunber)
+        {
+            List<int[]> list = new List<int[]>();
+            for (int i = 0; i < itemNunber.Count; i++)
+            {
+                int[] item = this.SyudanTane(itemNunber[i]);
+                list.Add(item);
+            }
+            return list;
+        }
+
+        public List<List<KeyValuePair<int, int>>> Aisyou2(List<int[]> itemNunber)
+        {
+            List<List<KeyValuePair<int, int>>> list = new List<List<KeyValuePair<int, int>>>();
+            // Runs once for each number from 1 to 43, giving the co-occurrence counts of every
+            // number for each of them.
+            for (int i = 1; i <= 0x2b; i++)
+            {
+                list.Add(this.Aisyou(i, itemNunber));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Counts the numbers in every draw that contains aisyou; aisyou itself is included, with
+        /// its count equal to the number of such draws.
+        /// </summary>
+        private List<KeyValuePair<int, int>> Aisyou(int aisyou, List<int[]> itemNunber)
+        {
+            List<int[]> list = new List<int[]>();
+            List<int> list2 = new List<int>();
+            for (int i = 0; i < itemNunber.Count; i++)
+            {
+                if (Array.IndexOf<int>(itemNunber[i], aisyou) != -1)
+                {
+                    list.Add(itemNunber[i]);
+                }
+            }
+            foreach (int[] numArray in list)
+            {
+                foreach (int num2 in numArray)
+                {
+                    list2.Add(num2);
+                }
+            }
+            return ClassMakeNumber.Distinct3(list2);
+        }
+
+        public List<SortedDictionary<int, int>> AisyouX2(List<int[]> itemNunber)
+        {
+            List<SortedDictionary<int, int>> list = new List<SortedDictionary<int, int>>();
+            for (int i = 1; i <= 0x2b; i++)
+            {
+                list.Add(this.AisyouX(i, itemNunber));
+            }
+            return list;
+        }
+
+        private SortedDictionary<int, int> AisyouX(int aisyou, List<int[]> itemNunber)
+        {
+            List<int[]> list = new List<int[]>();
+            List<int> list2 = new List<int>();
+            for (int i = 0; i < itemNunber.Count; i++)
+            {
+                if (Array.IndexOf<int>(itemNunber[i], aisyou) != -1)
+                {
+                    list.Add(itemNunber[i]);
+                }
+            }
+            foreach (int[] numArray in list)
+            {
+                foreach (int num2 in numArray)
+                {
+                    list2.Add(num2);
+                }
+            }
+            return ClassMakeNumber.DistinctDictionary(list2.ToArray());
+        }
+
+        /// <summary>
+        /// Returns the last decimal digit; negative values are not handled by this branch.
+        /// </summary>
+        public int MatubiInt(int i)
+        {
+            string s = i.ToString();
+            if (i >= 10)
+            {
+                s = s.Substring(s.Length - 1);
+            }
+            return zalbenex.ToInt32(s);
+        }
+
+        public string Matubi(int i)
+        {
+            string str = i.ToString();
+            if (i >= 10)
+            {
+                return str.Substring(str.Length - 1);
+            }
+            return str;
+        }
+
+        public List<KisGus> GetKisuMae5(List<int[]> itemNunber)
+        {
+            List<KisGus> list = new List<KisGus>();
+            List<KisGus> kisuGusu = this.GetKisuGusu(itemNunber);
+            // Each entry sums the odd/even counts of draw i and the four draws before it. The
+            // first four entries stay 0/0 because a full window is not available.
+            for (int i = itemNunber.Count - 1; i >= 0; i--)
+            {
+                KisGus item = new KisGus();
+                if (i >= 4)
+                {
+                    for (int j = 0; j < 5; j++)
+                    {
+                        item.kisu += kisuGusu[i - j].kisu;
+                        item.gusu += kisuGusu[i - j].gusu;
+                    }
+                }
+                item.sa = item.kisu - item.gusu;
+                list.Add(item);
+            }
+            list.Reverse();
+            return list;
+        }
+
+        public KisGus MakeKS(int[] x)
+        {
+            KisGus gus = new KisGus();
+            // Skips the last element, so a 7-entry draw (six numbers plus one) counts only the
+            // first six.
+            for (int i = 0; i < (x.Length - 1); i++)
+            {
+                if ((x[i] % 2) == 1)
+                {
+                    gus.kisu++;
+                }
+                else
+                {
+                    gus.gusu++;
+                }
+            }
+            return gus;
+        }
+
+        public List<KisGus> GetKisuGusu(List<int[]> itemNunber)
+        {
+            List<KisGus> list = new List<KisGus>();
+            for (int i = 0; i < itemNunber.Count; i++)
+            {
+                list.Add(this.MakeKS(itemNunber[i]));
+            }
+            return list;
+        }
+
+        public List<Daisyou> GetDaisyouMae5(List<int[]> itemNunber)
+        {
+            List<Daisyou> list = new List<Daisyou>();
+            List<Daisyou> daisyou = this.GetDaisyou(itemNunber);
+            for (int i = itemNunber.Count - 1; i >= 0; i--)
+            {
+                Daisyou item = new Daisyou();
+                if (i >= 4)
+                {
+                    for (int j = 0; j < 5; j++)
+                    {
+                        item.dai += daisyou[i - j].dai;
+                        item.syou += daisyou[i - j].syou;
+                    }
+                }
+                item.sa = item.dai - item.syou;
+                list.Add(item);
+            }
+            list.Reverse();
+            return list;
+        }
+
+        public List<Daisyou> GetDaisyou(List<int[]> itemNunber)
+        {
+            List<Daisyou> list = new List<Daisyou>();
+            for (int i = 0; i < itemNunber.Count; i++)
+            {
+                Daisyou item = new Daisyou();
+                // Reads only the first six entries, which skips a seventh bonus value.
+                for (int j = 0; j < 6; j++)
+                {
+                    if (itemNunber[i][j] >= 0x16)
+                    {
+                        item.dai++;
+                    }
+                    else
+                    {
+                        item.syou++;
+                    }
+                }
+                list.Add(item);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// For each of the six target numbers, looks back from the newest draw for the most recent
+        /// draw holding it, up to 50 steps. Slot i gets the gap, where 0 means it is in the newest
+        /// draw. Slot 5 is then overwritten with the count of gaps under 10, and slot 6 with the
+        /// sum of all six gaps.
+        /// </summary>
+        public int[] GetMyTobi(List<int[]> itemNunber, int[] target)
+        {
+            int num = 0;
+            int num2 = itemNunber.Count - 1;
+            int num3 = 0;
+            int num4 = 0;
+            int num5 = 0;
+            int num7 = 0;
+            int[] numArray2 = new int[7];
+            for (int index = 0; index < 6; index++)
+            {
+                num4 = 0;
+                num3 = 0;
+                num = target[index];
+                do
+                {
+                    try
+                    {
+                        // Past the oldest draw num5 is not refreshed, so the loop ends on a stale
+                        // value or after 50 steps.
+                        if ((num2 - num3) >= 0)
+                        {
+                            num5 = ClassMakeNumber.IndexOf(itemNunber[num2 - num3], num);
+                        }
+                        num3++;
+                    }
+                    catch (Exception exception)
+                    {
+                        zalbenex.Message(num5 + ":" + num3 + "\n\n\n" + exception + "予想エラー");
+                        return null;
+                    }
+                }
+                while ((num5 == -1) && (num3 < 50));
+                numArray2[index] = num3 - 1;
+            }
+            num7 = 0;
+            for (int num11 = 0; num11 < 6; num11++)
+            {
+                if (numArray2[num11] < 10)
+                {
+                    num4++;
+                }
+                num7 += numArray2[num11];
+            }
+            numArray2[5] = num4;
+            foreach (int num9 in numArray2)
+            {
+                numArray2[6] = num7;
+            }
+            return numArray2;
+        }
+
+        public List<int> TonariList(List<int[]> itemNunber, int begin, int end, ref int ariCount, ref int nasiCount)
+        {
+            int num = -1;
+            List<int> list = new List<int>();
+            for (int index = begin; index < end; index++)
+            {
+                num = -1;
+                // Only the lower number of the last consecutive pair is kept, and -1 means there
+                // is none.
+                for (int i = 0; i < (itemNunber[index].Length - 1); i++)
+                {
+                    if ((itemNunber[index][i + 1] - itemNunber[index][i]) == 1)
+                    {
+                        num = itemNunber[index][i];
+                    }
+                }
+                if (num == -1)
+                {
+                    nasiCount++;
+                }
+                else
+                {
+                    ariCount++;
+                }
+                list.Add(num);
+            }
+            return list;
+        }
+
+        public List<List<int>> TonariList2(List<int[]> itemNunber, int begin, int end, ref int ariCount, ref int nasiCount)
+        {
+            List<List<int>> list2 = new List<List<int>>();
+            for (int index = begin; index < end; index++)
+            {
+                List<int> item = new List<int>();
+                for (int i = 0; i < (itemNunber[index].Length - 1); i++)
+                {
+                    if ((itemNunber[index][i + 1] - itemNunber[index][i]) == 1)
+                    {
+                        item.Add(itemNunber[index][i]);
+                    }
+                }
+                if (item.Count == 0)
+                {
+                    nasiCount++;
+                }
+                else
+                {
+                    ariCount++;
+                }
+                list2.Add(item);
+            }
+            return list2;
+        }
+
+        public string Tonari(int[] item)
+        {
+            int num = -1;
+            for (int i = 0; i < (item.Length - 1); i++)
+            {
+                if ((item[i + 1] - item[i]) == 1)
+                {
+                    num = item[i];
+                }
+            }
+            return num.ToString();
+        }
+
+        /// <summary>
+        /// Same gap measure as GetMyTobi, but for every draw against the draws before it, over
+        /// seven entries and a limit of 90. Slot 7 holds the count of gaps under 10 among the first
+        /// six, and slot 8 their sum. The output is reversed back to oldest-first order.
+        /// </summary>
+        public List<int[]> GetTobisu(List<int[]> itemNunber)
+        {
+            int num = 0;
+            int num2 = itemNunber.Count - 1;
+            int num3 = 0;
+            int num4 = 0;
+            int num5 = 0;
+            int num6 = 0;
+            List<int[]> list2 = new List<int[]>();
+            for (int num7 = num2; num7 >= 0; num7--)
+            {
+                int[] numArray = new int[9];
+                for (int i = 0; i < 7; i++)
+                {
+                    num6 = 0;
+                    num4 = 0;
+                    num = itemNunber[num7][i];
+                    do
+                    {
+                        num4++;
+                        try
+                        {
+                            if ((num7 - num4) >= 0)
+                            {
+                                num5 = ClassMakeNumber.IndexOf(itemNunber[num7 - num4], num);
+                            }
+                        }
+                        catch (Exception exception)
+                        {
+                            zalbenex.Message(num5 + ":" + num4 + "\n\n\n" + exception + "予想エラー");
+                            return null;
+                        }
+                    }
+                    while ((num5 == -1) && (num4 < 90));
+                    numArray[i] = num4 - 1;
+                }
+                num3 = 0;
+                for (int j = 0; j < 6; j++)
+                {
+                    if (numArray[j] < 10)
+                    {
+                        num6++;
+                    }
+                    num3 += numArray[j];
+                }
+                numArray[7] = num6;
+                foreach (int num8 in numArray)
+                {
+                    numArray[8] = num3;
+                }
+                list2.Add(numArray);
+            }
+            list2.Reverse();
+            return list2;
+        }
+    }
+}
