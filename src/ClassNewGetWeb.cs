@@ -8,7 +8,7 @@ namespace loto6
 
     internal class ClassNewGetWeb : Form
     {
-        private string indexUrl = "https://www.mizuhobank.co.jp/retail/takarakuji/loto/index.html";
+        public const string indexUrl = "https://www.mizuhobank.co.jp/retail/takarakuji/loto/index.html";
         private string _url;
         public string _document;
         private WebBrowser webBrowser;
