@@ -400,9 +400,8 @@ namespace loto6
         public static int IndexOf(int[] n, int t)
         {
             int num = -1;
-            // The last element is never checked, so a match only in the final slot returns -1. If
-            // t appears more than once, the last matching index before the end is returned.
-            for (int i = 0; i < (n.Length - 1); i++)
+            // If t appears more than once, the last matching index is returned.
+            for (int i = 0; i < n.Length; i++)
             {
                 if (n[i] == t)
                 {

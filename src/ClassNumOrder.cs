@@ -64,12 +64,12 @@ namespace loto6
                 //元のデータを大きい順に並び替え
                 Array.Sort(wbData.su);
 
-                //大きい順を添え字に並び変え
+                //大きい順を添え字に並び変え（同数は番号順に一度だけ）
                 for (int i = wbData.su.Length - 1; i >= 0; i--)
                 {
                     for (int k = 0; k < wbDataSub.su.Length; k++)
                     {
-                        if (wbDataSub.su[k] == wbData.su[i])
+                        if (wbDataSub.su[k] == wbData.su[i] && !result.Contains(k.ToString()))
                         {
                             result.Add(k.ToString());
                         }
@@ -95,9 +95,7 @@ namespace loto6
                 wbData.su[i] = 0;
             }
 
-            // The upper check allows end equal to Count + 1. That reads one past the list, and the
-            // failure happens outside the try, so it is not caught.
-            if (begin <= 0 || end > itemNunber.Count + 1)
+            if (begin <= 0 || end > itemNunber.Count)
             {
                 return null;
             }
