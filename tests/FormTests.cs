@@ -25,7 +25,7 @@ namespace loto6.Tests
         [Fact]
         public void FormMainShowsThePageAndMakesSets()
         {
-            DataTable table = ClassTable.dataSet1.Tables[0];
+            DataTable table = Helpers.Table;
             int before = table.Rows.Count;
             FormMain form = new FormMain(Helpers.PageUrl);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,6 +17,8 @@ namespace loto6.Tests
         {
             new ClassTable();
         }
+
+        public static DataTable Table => ClassTable.dataSet1.Tables[0];
 
         public static string PageUrl => new Uri(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/loto6.html"))).AbsoluteUri;
 

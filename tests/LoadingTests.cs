@@ -11,7 +11,7 @@ namespace loto6.Tests
         public void PageDrawsGoIntoTheTableWithTheirMarks()
         {
             string url = Helpers.PageUrl;
-            DataTable table = ClassTable.dataSet1.Tables[0];
+            DataTable table = Helpers.Table;
             int before = table.Rows.Count;
 
             var closer = Helpers.CloseMessageBoxes();
