@@ -39,10 +39,11 @@ namespace loto6
             foreach (string table in web.Bunkatu(web.kyotoSave(), "<table", "</table>"))
             {
                 // 回別、抽選日と7個の数字がそろった行だけ使う
-                string[] conv = web.GetPriDate(table).Split(',');
+                string line = web.GetPriDate(table);
+                string[] conv = line.Split(',');
                 if (conv.Length == 9 && conv[0] != "" && conv[1] != "")
                 {
-                    loto6Data.Add(string.Join(",", conv));
+                    loto6Data.Add(line);
                     itemNunber.Add(conv.Skip(2).Select(zalbenex.ToInt32).ToArray());
                 }
             }

@@ -7,7 +7,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Text.RegularExpressions;
 using Mono.WebBrowser;
 using Mono.WebBrowser.DOM;
 
