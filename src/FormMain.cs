@@ -9,8 +9,6 @@ namespace loto6
     public partial class FormMain : Form
     {
         string url;
-        // 過去の当選番号（6個とボーナス）。古い順
-        List<int[]> itemNunber = new List<int[]>();
 
         // 結果ページのURLを指定するためのコンストラクタ
         public FormMain(string _url)
@@ -21,7 +19,10 @@ namespace loto6
             for (int i = 0; i < 43; i++)
             {
                 Bitmap bmp = new Bitmap(39, 37);
-                Graphics.FromImage(bmp).Clear(Color.White);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                }
                 imageList1.Images.Add(bmp);
             }
         }
@@ -36,6 +37,8 @@ namespace loto6
 
             ClassNewGetWeb web = new ClassNewGetWeb(url);
             List<string> loto6Data = new List<string>();
+            // 過去の当選番号（6個とボーナス）。古い順
+            List<int[]> itemNunber = new List<int[]>();
             foreach (string table in web.Bunkatu(web.kyotoSave(), "<table", "</table>"))
             {
                 // 回別、抽選日と7個の数字がそろった行だけ使う
