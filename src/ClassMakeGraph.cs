@@ -17,6 +17,8 @@ namespace loto6
             // Top of the current row. It starts at 20 and moves down only on even set indexes, so
             // the odd set shares the row of the even set before it.
             int ze = 20;
+            Graphics g = null;
+            SolidBrush sb = null;
 
             try
             {
@@ -43,8 +45,8 @@ namespace loto6
                 // Ball width and horizontal step. Balls are 37 high.
                 int kamo = 35;
 
-                Graphics g = Graphics.FromImage(bmp);
-                SolidBrush sb = new SolidBrush(Color.Blue);
+                g = Graphics.FromImage(bmp);
+                sb = new SolidBrush(Color.Blue);
                 g.FillRectangle(sb, g.VisibleClipBounds);
 
                 for (int i = 0; i < st.Count; i++)
@@ -118,12 +120,18 @@ namespace loto6
                 MessageBox.Show(z + "予想エラー", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
+            finally
+            {
+                g?.Dispose();
+                sb?.Dispose();
+            }
         }
 
 
         //グラフイメージ作成
         public Bitmap DrawKekka2(List<int[]> st, int hitotunokosuuu, ImageList imageList)
         {
+            Graphics g = null;
             
             try 
             {
@@ -149,7 +157,7 @@ namespace loto6
                 Bitmap bmp = new Bitmap(530, 280);
                 int ze = 20;
 
-                Graphics g = Graphics.FromImage(bmp);
+                g = Graphics.FromImage(bmp);
                 g.FillRectangle(Brushes.Blue, g.VisibleClipBounds);
 
                 for (int i = 0; i < st.Count; i++)
@@ -215,6 +223,10 @@ namespace loto6
             {
                 MessageBox.Show(z + "予想エラー", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
+            }
+            finally
+            {
+                g?.Dispose();
             }
         }
 

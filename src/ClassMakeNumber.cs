@@ -460,7 +460,7 @@ namespace loto6
         public static int RandomNum(int end)
         {
             byte[] data = new byte[4];
-            new RNGCryptoServiceProvider().GetBytes(data);
+            using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider()) rng.GetBytes(data);
             int num = BitConverter.ToInt32(data, 0);
             if (end == 0)
             {
@@ -472,7 +472,7 @@ namespace loto6
         public static int RandomNum(int beign, int end)
         {
             byte[] data = new byte[4];
-            new RNGCryptoServiceProvider().GetBytes(data);
+            using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider()) rng.GetBytes(data);
             int num = BitConverter.ToInt32(data, 0);
             // Result lies in beign..end inclusive; the modulo bias is small for narrow ranges. A
             // span of zero (end+1 == beign) throws DivideByZeroException.

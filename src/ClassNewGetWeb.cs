@@ -24,9 +24,10 @@ namespace loto6
                 // If this program has no FEATURE_BROWSER_EMULATION value, reading it throws, and
                 // the catch writes the emulation and document-mode values. Those values only
                 // affect WebBrowser controls created after they are set.
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION");
-                int num = (int) key.GetValue(Path.GetFileName(Application.ExecutablePath));
-                key.Close();
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION"))
+                {
+                    int num = (int) key.GetValue(Path.GetFileName(Application.ExecutablePath));
+                }
             }
             catch
             {

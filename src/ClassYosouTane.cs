@@ -391,6 +391,7 @@ namespace loto6
                 {
                     num6 = 0;
                     num4 = 0;
+                    num5 = -1;
                     num = itemNunber[num7][i];
                     do
                     {
