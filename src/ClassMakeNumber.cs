@@ -38,7 +38,7 @@ namespace loto6
             Daisyou daisyou = new Daisyou();
             for (int i = 0; i < t.Length; i++)
             {
-                if (t[i] >= 0x16)
+                if (t[i] >= 22)
                 {
                     daisyou.dai++;
                 }
@@ -78,7 +78,7 @@ namespace loto6
             bool flag = false;
             for (int i = 0; i < itemNunber.Count; i++)
             {
-                if (itemNunber[i].SequenceEqual<int>(target))
+                if (itemNunber[i].SequenceEqual(target))
                 {
                     flag = true;
                 }
@@ -94,7 +94,7 @@ namespace loto6
         public static Dictionary<string, int> Judgment(IEnumerable<int> target, List<List<int>> Score)
         {
             Dictionary<string, int> dictionary = new Dictionary<string, int>();
-            int[] source = target.ToArray<int>();
+            int[] source = target.ToArray();
             if (IsSame(Vari.hikakuNunber, source))
             {
                 dictionary["過去同一"] = -100;
@@ -210,11 +210,11 @@ namespace loto6
             int num4 = source.Sum();
             // Sum bands for six numbers: 105..134 scores 2, 75..104 and 135..165 score 1, and
             // anything else scores -1. For example {5,12,19,24,31,38} sums to 129 and scores 2.
-            if ((num4 > 0x68) && (num4 <= 0x86))
+            if ((num4 > 104) && (num4 <= 134))
             {
                 dictionary["合計の偏り"] = 2;
             }
-            else if (((num4 >= 0x4b) && (num4 <= 0x68)) || ((num4 >= 0x87) && (num4 <= 0xa5)))
+            else if (((num4 >= 75) && (num4 <= 104)) || ((num4 >= 135) && (num4 <= 165)))
             {
                 dictionary["合計の偏り"] = 1;
             }
@@ -283,7 +283,7 @@ namespace loto6
             {
                 dictionary["パーセント"] = 0;
             }
-            dictionary["合計"] = dictionary.Sum<KeyValuePair<string, int>>(item => item.Value);
+            dictionary["合計"] = dictionary.Sum(item => item.Value);
             return dictionary;
         }
 
@@ -293,7 +293,7 @@ namespace loto6
         /// </summary>
         private static int MatchCount(IEnumerable<int> score, IEnumerable<int> target)
         {
-            return target.Sum<int>(t => score.Count(t1 => t1 == t));
+            return target.Sum(t => score.Count(t1 => t1 == t));
         }
 
         /// <summary>
@@ -302,13 +302,13 @@ namespace loto6
         /// </summary>
         public static SortedDictionary<int, int> DistinctDictionary(int[] n)
         {
-            int[] source = n.Distinct<int>().ToArray<int>();
+            int[] source = n.Distinct().ToArray();
             SortedDictionary<int, int> dictionary = new SortedDictionary<int, int>();
             foreach (int num2 in source)
             {
                 int t = num2;
                 int[] numArray2 = n;
-                int num = numArray2.Count<int>(item => t == item);
+                int num = numArray2.Count(item => t == item);
                 dictionary.Add(t, num);
             }
             return dictionary;
@@ -316,7 +316,7 @@ namespace loto6
 
         public static Hashtable Distinct(int[] n)
         {
-            int[] array = n.Distinct<int>().ToArray<int>();
+            int[] array = n.Distinct().ToArray();
             Hashtable hashtable = new Hashtable(array.Length);
             for (int i = 0; i < array.Length; i++)
             {
@@ -339,35 +339,35 @@ namespace loto6
         /// </summary>
         private static List<KeyValuePair<int, int>> Distinct2(int[] n)
         {
-            int[] source = n.Distinct<int>().ToArray<int>();
+            int[] source = n.Distinct().ToArray();
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
             foreach (int num2 in source)
             {
                 int t = num2;
                 int[] numArray2 = n;
-                int num = numArray2.Count<int>(item => t == item);
+                int num = numArray2.Count(item => t == item);
                 dictionary[t] = num;
             }
-            return sortByValue<int, int>(dictionary).ToList<KeyValuePair<int, int>>();
+            return sortByValue(dictionary).ToList();
         }
 
         public static List<KeyValuePair<int, int>> Distinct3(List<int> n)
         {
-            int[] source = n.Distinct<int>().ToArray<int>();
+            int[] source = n.Distinct().ToArray();
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
             foreach (int num2 in source)
             {
                 int t = num2;
                 List<int> listOfints = n;
-                int num = listOfints.Count<int>(item => t == item);
+                int num = listOfints.Count(item => t == item);
                 dictionary[t] = num;
             }
-            return sortByValue<int, int>(dictionary).ToList<KeyValuePair<int, int>>();
+            return sortByValue(dictionary).ToList();
         }
 
         public static Dictionary<int, int> Distinct4(List<int> n)
         {
-            int[] array = n.Distinct<int>().ToArray<int>();
+            int[] array = n.Distinct().ToArray();
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
             for (int i = 0; i < array.Length; i++)
             {
@@ -394,7 +394,7 @@ namespace loto6
 
         public static List<KeyValuePair<string, int>> SortDictionary(Dictionary<string, int> ht)
         {
-            return sortByValue<string, int>(ht).ToList<KeyValuePair<string, int>>();
+            return sortByValue(ht).ToList();
         }
 
         public static int IndexOf(int[] n, int t)
@@ -444,12 +444,12 @@ namespace loto6
         /// </summary>
         public static double ToRoundDown(double dValue, int iDigits)
         {
-            double num = Math.Pow(10.0, (double) iDigits);
+            double num = Math.Pow(10.0, iDigits);
             if (dValue > 0.0)
             {
-                return (Math.Floor((double) (dValue * num)) / num);
+                return (Math.Floor(dValue * num) / num);
             }
-            return (Math.Ceiling((double) (dValue * num)) / num);
+            return (Math.Ceiling(dValue * num) / num);
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace loto6
             {
                 return 0;
             }
-            return (Math.Abs((int) (num % end)) + 1);
+            return (Math.Abs(num % end) + 1);
         }
 
         public static int RandomNum(int beign, int end)
@@ -476,7 +476,7 @@ namespace loto6
             int num = BitConverter.ToInt32(data, 0);
             // Result lies in beign..end inclusive; the modulo bias is small for narrow ranges. A
             // span of zero (end+1 == beign) throws DivideByZeroException.
-            return (Math.Abs((int) (num % ((end + 1) - beign))) + beign);
+            return (Math.Abs(num % ((end + 1) - beign)) + beign);
         }
     }
 }

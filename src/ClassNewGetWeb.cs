@@ -33,15 +33,15 @@ namespace loto6
             {
                 RegistryKey key2 = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION");
                 RegistryKey key3 = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_DOCUMENT_COMPATIBLE_MODE");
-                key2.SetValue(Path.GetFileName(Application.ExecutablePath), 0x2af8);
-                key3.SetValue(Path.GetFileName(Application.ExecutablePath), 0x1adb0);
+                key2.SetValue(Path.GetFileName(Application.ExecutablePath), 11000);
+                key3.SetValue(Path.GetFileName(Application.ExecutablePath), 110000);
                 key2.Close();
                 key3.Close();
             }
             this.timer1 = new Timer();
             // A 2-second delay after DocumentCompleted gives page scripts time to run before the
             // body is read.
-            this.timer1.Interval = 0x7d0;
+            this.timer1.Interval = 2000;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this._url = url;
             this.webBrowser.ScriptErrorsSuppressed = true;

@@ -60,7 +60,7 @@ namespace loto6
             List<List<KeyValuePair<int, int>>> list = new List<List<KeyValuePair<int, int>>>();
             // Runs once for each number from 1 to 43, giving the co-occurrence counts of every
             // number for each of them.
-            for (int i = 1; i <= 0x2b; i++)
+            for (int i = 1; i <= 43; i++)
             {
                 list.Add(this.Aisyou(i, itemNunber));
             }
@@ -77,7 +77,7 @@ namespace loto6
             List<int> list2 = new List<int>();
             for (int i = 0; i < itemNunber.Count; i++)
             {
-                if (Array.IndexOf<int>(itemNunber[i], aisyou) != -1)
+                if (Array.IndexOf(itemNunber[i], aisyou) != -1)
                 {
                     list.Add(itemNunber[i]);
                 }
@@ -95,7 +95,7 @@ namespace loto6
         public List<SortedDictionary<int, int>> AisyouX2(List<int[]> itemNunber)
         {
             List<SortedDictionary<int, int>> list = new List<SortedDictionary<int, int>>();
-            for (int i = 1; i <= 0x2b; i++)
+            for (int i = 1; i <= 43; i++)
             {
                 list.Add(this.AisyouX(i, itemNunber));
             }
@@ -108,7 +108,7 @@ namespace loto6
             List<int> list2 = new List<int>();
             for (int i = 0; i < itemNunber.Count; i++)
             {
-                if (Array.IndexOf<int>(itemNunber[i], aisyou) != -1)
+                if (Array.IndexOf(itemNunber[i], aisyou) != -1)
                 {
                     list.Add(itemNunber[i]);
                 }
@@ -230,7 +230,7 @@ namespace loto6
                 // Reads only the first six entries, which skips a seventh bonus value.
                 for (int j = 0; j < 6; j++)
                 {
-                    if (itemNunber[i][j] >= 0x16)
+                    if (itemNunber[i][j] >= 22)
                     {
                         item.dai++;
                     }
