@@ -253,8 +253,6 @@ namespace loto6
             chart1.Series["Series1"].Color = Color.FromArgb(147, 23, 23);
             // Values are plotted on the secondary Y axis.
             chart1.Series["Series1"].YAxisType = AxisType.Secondary;
-          
-            Series seriesMax = new Series();
 
             // グラフ描画
             for (int i = begin; i < end; i++)

@@ -241,8 +241,7 @@ namespace loto6
             // keeps no state.
             foreach (int num3 in source)
             {
-                int num5 = tane.MatubiInt(num3);
-                if (Vari.ScoreMatubi.Contains(num5))
+                if (Vari.ScoreMatubi.Contains(tane.MatubiInt(num3)))
                 {
                     num++;
                 }
@@ -304,12 +303,9 @@ namespace loto6
         {
             int[] source = n.Distinct().ToArray();
             SortedDictionary<int, int> dictionary = new SortedDictionary<int, int>();
-            foreach (int num2 in source)
+            foreach (int t in source)
             {
-                int t = num2;
-                int[] numArray2 = n;
-                int num = numArray2.Count(item => t == item);
-                dictionary.Add(t, num);
+                dictionary.Add(t, n.Count(item => t == item));
             }
             return dictionary;
         }
@@ -341,12 +337,9 @@ namespace loto6
         {
             int[] source = n.Distinct().ToArray();
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
-            foreach (int num2 in source)
+            foreach (int t in source)
             {
-                int t = num2;
-                int[] numArray2 = n;
-                int num = numArray2.Count(item => t == item);
-                dictionary[t] = num;
+                dictionary[t] = n.Count(item => t == item);
             }
             return sortByValue(dictionary).ToList();
         }
@@ -355,12 +348,9 @@ namespace loto6
         {
             int[] source = n.Distinct().ToArray();
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
-            foreach (int num2 in source)
+            foreach (int t in source)
             {
-                int t = num2;
-                List<int> listOfints = n;
-                int num = listOfints.Count(item => t == item);
-                dictionary[t] = num;
+                dictionary[t] = n.Count(item => t == item);
             }
             return sortByValue(dictionary).ToList();
         }

@@ -69,16 +69,13 @@ namespace loto6
         public List<string> Bunkatu(string target, string BunkatuBeign, string BunkatuEnd)
         {
             List<string> list = new List<string>();
-            string[] separator = new string[] { BunkatuEnd };
-            string[] strArray = target.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-            string str = "";
+            string[] strArray = target.Split(new string[] { BunkatuEnd }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < strArray.Length; i++)
             {
                 int index = strArray[i].IndexOf(BunkatuBeign);
                 if (index >= 0)
                 {
-                    str = strArray[i].Remove(0, index);
-                    list.Add(str);
+                    list.Add(strArray[i].Remove(0, index));
                 }
             }
             return list;

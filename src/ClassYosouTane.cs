@@ -49,8 +49,7 @@ namespace loto6
             List<int[]> list = new List<int[]>();
             for (int i = 0; i < itemNunber.Count; i++)
             {
-                int[] item = this.SyudanTane(itemNunber[i]);
-                list.Add(item);
+                list.Add(this.SyudanTane(itemNunber[i]));
             }
             return list;
         }
@@ -285,7 +284,6 @@ namespace loto6
                 while ((num5 == -1) && (num3 < 50));
                 numArray2[index] = num3 - 1;
             }
-            num7 = 0;
             for (int num11 = 0; num11 < 6; num11++)
             {
                 if (numArray2[num11] < 10)
@@ -295,10 +293,7 @@ namespace loto6
                 num7 += numArray2[num11];
             }
             numArray2[5] = num4;
-            foreach (int num9 in numArray2)
-            {
-                numArray2[6] = num7;
-            }
+            numArray2[6] = num7;
             return numArray2;
         }
 
@@ -422,10 +417,7 @@ namespace loto6
                     num3 += numArray[j];
                 }
                 numArray[7] = num6;
-                foreach (int num8 in numArray)
-                {
-                    numArray[8] = num3;
-                }
+                numArray[8] = num3;
                 list2.Add(numArray);
             }
             list2.Reverse();
