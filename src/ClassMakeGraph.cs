@@ -11,7 +11,7 @@ namespace loto6
     {
 
         //グラフイメージ作成
-        public Bitmap DrawKekka(List<string> st, int hitotunokosuuu, ImageList imageList)
+        public Bitmap DrawKekka(List<string> st, int hitotunokosuu, ImageList imageList)
         {
 
             // Top of the current row. It starts at 20 and moves down only on even set indexes, so
@@ -25,16 +25,16 @@ namespace loto6
                 string[] conv;
                 int limit = st.Count;
 
-                int[,] matrix = new int[limit, hitotunokosuuu];
+                int[,] matrix = new int[limit, hitotunokosuu];
 
                 for (int i = 0; i < limit; i++)
                 {
                     conv = st[i].Split(',');
-                    for (int j = 0; j < hitotunokosuuu; j++)
+                    for (int j = 0; j < hitotunokosuu; j++)
                     {
                         // A line with too few fields leaves its row as zeros, and zero slots are
                         // not drawn.
-                        if (conv.Length > hitotunokosuuu - 1)
+                        if (conv.Length > hitotunokosuu - 1)
                         {
                             matrix[i, j] = Convert.ToInt32(conv[j]);
                         }
@@ -84,10 +84,10 @@ namespace loto6
                                 g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
                             // Slots 5 and 6 are drawn only when the set is long enough, so the
                             // matrix is never read past its width.
-                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                            if (hitotunokosuu > 5 && matrix[i, 5] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
 
-                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                            if (hitotunokosuu > 6 && matrix[i, 6] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
                             break;
                         default:
@@ -103,10 +103,10 @@ namespace loto6
                                 g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + kamo * 3, ze, kamo, 37);
                             if (matrix[i, 4] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
-                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                            if (hitotunokosuu > 5 && matrix[i, 5] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
 
-                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                            if (hitotunokosuu > 6 && matrix[i, 6] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
                             break;
                     }
@@ -129,7 +129,7 @@ namespace loto6
 
 
         //グラフイメージ作成
-        public Bitmap DrawKekka2(List<int[]> st, int hitotunokosuuu, ImageList imageList)
+        public Bitmap DrawKekka2(List<int[]> st, int hitotunokosuu, ImageList imageList)
         {
             Graphics g = null;
             
@@ -138,15 +138,15 @@ namespace loto6
 
                 int limit = st.Count;
 
-                int[,] matrix = new int[limit, hitotunokosuuu];
+                int[,] matrix = new int[limit, hitotunokosuu];
 
                 for (int i = 0; i < limit; i++)
                 {
                     int[] conv = st[i];
-                    for (int j = 0; j < hitotunokosuuu; j++)
+                    for (int j = 0; j < hitotunokosuu; j++)
                     {
-                        // A set shorter than hitotunokosuuu is left as zeros and so is not drawn.
-                        if (conv.Length > hitotunokosuuu - 1)
+                        // A set shorter than hitotunokosuu is left as zeros and so is not drawn.
+                        if (conv.Length > hitotunokosuu - 1)
                         {
                             matrix[i, j] = conv[j];
                         }
@@ -189,10 +189,10 @@ namespace loto6
                                 g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
                             if (matrix[i, 4] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
-                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                            if (hitotunokosuu > 5 && matrix[i, 5] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
 
-                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                            if (hitotunokosuu > 6 && matrix[i, 6] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
                             break;
                         default:
@@ -208,10 +208,10 @@ namespace loto6
                                 g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
                             if (matrix[i, 4] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
-                            if (hitotunokosuuu > 5 && matrix[i, 5] > 0)
+                            if (hitotunokosuu > 5 && matrix[i, 5] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
 
-                            if (hitotunokosuuu > 6 && matrix[i, 6] > 0)
+                            if (hitotunokosuu > 6 && matrix[i, 6] > 0)
                                 g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
                             break;
                     }
@@ -247,7 +247,7 @@ namespace loto6
             chart1.Series.Add("Series1");
             chart1.Series["Series1"].IsVisibleInLegend = true;         // 凡例見える
             chart1.Series["Series1"].LegendText = "出現個数";          // 凡例テキスト
-            chart1.Series["Series1"].IsValueShownAsLabel = false;      //Graah数表示
+            chart1.Series["Series1"].IsValueShownAsLabel = false;      //Graph数表示
             chart1.Series["Series1"].ChartType = SeriesChartType.Column;    // 棒グラフ
             chart1.Series["Series1"].BorderWidth = 3;  // 太さ
             chart1.Series["Series1"].Color = Color.FromArgb(147, 23, 23);
@@ -263,9 +263,9 @@ namespace loto6
 
         //番号作成
         //空き部分に値を変更挿入
-        private List<int> MakeSuuzi(IEnumerable<int> replaseNumber, int[] noNumber)
+        private List<int> MakeSuuzi(IEnumerable<int> replaceNumber, int[] noNumber)
         {
-            var tempInt = replaseNumber.Where(i => i != 0).ToList();
+            var tempInt = replaceNumber.Where(i => i != 0).ToList();
             while (tempInt.Count < 6)
             {
                 // The bounds are passed as 1 and 43. Their meaning depends on RandomNum.
@@ -278,12 +278,12 @@ namespace loto6
             return tempInt;
           }
         //合計計算
-        private int SumRsult(IEnumerable<int> r)
+        private int SumResult(IEnumerable<int> r)
         {
             return r.Sum();
         }
         //結果作成
-        public List<int[]>   MakeResult(int kurikaesi, int hitotunokosuu, int[] replaseNumber,int[] noNumber,int min,int max)
+        public List<int[]>   MakeResult(int kurikaesi, int hitotunokosuu, int[] replaceNumber,int[] noNumber,int min,int max)
         {
            
             
@@ -304,11 +304,11 @@ namespace loto6
                     {
                          kekka.Clear();
                         //空き部分に値を変更挿入
-                        kekka = MakeSuuzi(replaseNumber, noNumber);
+                        kekka = MakeSuuzi(replaceNumber, noNumber);
                         
                         count++;
                         //合計による正規化
-                        heikin = SumRsult(kekka);
+                        heikin = SumResult(kekka);
 
                         ClassMakeNumber.DaisyusaKeisan(kekka.ToArray());
 

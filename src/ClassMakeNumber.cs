@@ -73,12 +73,12 @@ namespace loto6
         /// Keeps scanning after a match, so the cost is always the full list length. An empty list
         /// returns false.
         /// </summary>
-        public static bool IsSame(List<int[]> itemNunber, int[] target)
+        public static bool IsSame(List<int[]> itemNumber, int[] target)
         {
             bool flag = false;
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
-                if (itemNunber[i].SequenceEqual(target))
+                if (itemNumber[i].SequenceEqual(target))
                 {
                     flag = true;
                 }
@@ -95,7 +95,7 @@ namespace loto6
         {
             Dictionary<string, int> dictionary = new Dictionary<string, int>();
             int[] source = target.ToArray();
-            if (IsSame(Vari.hikakuNunber, source))
+            if (IsSame(Vari.hikakuNumber, source))
             {
                 dictionary["過去同一"] = -100;
             }
@@ -459,14 +459,14 @@ namespace loto6
             return (Math.Abs(num % end) + 1);
         }
 
-        public static int RandomNum(int beign, int end)
+        public static int RandomNum(int begin, int end)
         {
             byte[] data = new byte[4];
             using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider()) rng.GetBytes(data);
             int num = BitConverter.ToInt32(data, 0);
-            // Result lies in beign..end inclusive; the modulo bias is small for narrow ranges. A
-            // span of zero (end+1 == beign) throws DivideByZeroException.
-            return (Math.Abs(num % ((end + 1) - beign)) + beign);
+            // Result lies in begin..end inclusive; the modulo bias is small for narrow ranges. A
+            // span of zero (end+1 == begin) throws DivideByZeroException.
+            return (Math.Abs(num % ((end + 1) - begin)) + begin);
         }
     }
 }

@@ -66,13 +66,13 @@ namespace loto6
             }
         }
 
-        public List<string> Bunkatu(string target, string BunkatuBeign, string BunkatuEnd)
+        public List<string> Bunkatu(string target, string BunkatuBegin, string BunkatuEnd)
         {
             List<string> list = new List<string>();
             string[] strArray = target.Split(new string[] { BunkatuEnd }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < strArray.Length; i++)
             {
-                int index = strArray[i].IndexOf(BunkatuBeign);
+                int index = strArray[i].IndexOf(BunkatuBegin);
                 if (index >= 0)
                 {
                     list.Add(strArray[i].Remove(0, index));

@@ -7,7 +7,7 @@ namespace loto6
     /// <summary>
     /// Plain holder of five numbers and a bonus.
     /// </summary>
-    public class NunberOder
+    public class NumberOrder
     {
         public int su1 { get; set; }
         public int su2 { get; set; }
@@ -30,10 +30,10 @@ namespace loto6
         /// Returns numbers as strings from most to least frequent. Index 0 is included, so the list
         /// holds 44 entries; it is empty when the range is rejected.
         /// </summary>
-        public List<string > GetZyunban(int begin, int end, List<int[]> itemNunber)
+        public List<string > GetZyunban(int begin, int end, List<int[]> itemNumber)
         {
             List<string> result = new List<string>();
-            var wbData = NumberOrder(begin,end, itemNunber);
+            var wbData = NumberOrder(begin,end, itemNumber);
             if (wbData == null)
             {
                 noby.Message("データがありません。");
@@ -85,7 +85,7 @@ namespace loto6
         /// begin and end are 1-based and inclusive: begin 3, end 5 reads list items 2 to 4. Each
         /// item holds six numbers then the bonus at index 6.
         /// </summary>
-        public WbData NumberOrder(int begin,int end, List<int[]> itemNunber)
+        public WbData NumberOrder(int begin,int end, List<int[]> itemNumber)
         {
             var wbData = new WbData();
             // Both arrays are 44 long, so one loop clears them.
@@ -95,7 +95,7 @@ namespace loto6
                 wbData.su[i] = 0;
             }
 
-            if (begin <= 0 || end > itemNunber.Count)
+            if (begin <= 0 || end > itemNumber.Count)
             {
                 return null;
             }
@@ -110,11 +110,11 @@ namespace loto6
                     {
                         if (i == 6)
                         {
-                            wbData.bo[itemNunber[k][i]]++;
+                            wbData.bo[itemNumber[k][i]]++;
                         }
                         else
                         {
-                            wbData.su[itemNunber[k][i]]++;
+                            wbData.su[itemNumber[k][i]]++;
                         }
                     }
                     catch 

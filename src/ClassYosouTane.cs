@@ -44,24 +44,24 @@ namespace loto6
             return numArray;
         }
 
-        public List<int[]> Syudan(List<int[]> itemNunber)
+        public List<int[]> Syudan(List<int[]> itemNumber)
         {
             List<int[]> list = new List<int[]>();
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
-                list.Add(this.SyudanTane(itemNunber[i]));
+                list.Add(this.SyudanTane(itemNumber[i]));
             }
             return list;
         }
 
-        public List<List<KeyValuePair<int, int>>> Aisyou2(List<int[]> itemNunber)
+        public List<List<KeyValuePair<int, int>>> Aisyou2(List<int[]> itemNumber)
         {
             List<List<KeyValuePair<int, int>>> list = new List<List<KeyValuePair<int, int>>>();
             // Runs once for each number from 1 to 43, giving the co-occurrence counts of every
             // number for each of them.
             for (int i = 1; i <= 43; i++)
             {
-                list.Add(this.Aisyou(i, itemNunber));
+                list.Add(this.Aisyou(i, itemNumber));
             }
             return list;
         }
@@ -70,15 +70,15 @@ namespace loto6
         /// Counts the numbers in every draw that contains aisyou; aisyou itself is included, with
         /// its count equal to the number of such draws.
         /// </summary>
-        private List<KeyValuePair<int, int>> Aisyou(int aisyou, List<int[]> itemNunber)
+        private List<KeyValuePair<int, int>> Aisyou(int aisyou, List<int[]> itemNumber)
         {
             List<int[]> list = new List<int[]>();
             List<int> list2 = new List<int>();
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
-                if (Array.IndexOf(itemNunber[i], aisyou) != -1)
+                if (Array.IndexOf(itemNumber[i], aisyou) != -1)
                 {
-                    list.Add(itemNunber[i]);
+                    list.Add(itemNumber[i]);
                 }
             }
             foreach (int[] numArray in list)
@@ -91,25 +91,25 @@ namespace loto6
             return ClassMakeNumber.Distinct3(list2);
         }
 
-        public List<SortedDictionary<int, int>> AisyouX2(List<int[]> itemNunber)
+        public List<SortedDictionary<int, int>> AisyouX2(List<int[]> itemNumber)
         {
             List<SortedDictionary<int, int>> list = new List<SortedDictionary<int, int>>();
             for (int i = 1; i <= 43; i++)
             {
-                list.Add(this.AisyouX(i, itemNunber));
+                list.Add(this.AisyouX(i, itemNumber));
             }
             return list;
         }
 
-        private SortedDictionary<int, int> AisyouX(int aisyou, List<int[]> itemNunber)
+        private SortedDictionary<int, int> AisyouX(int aisyou, List<int[]> itemNumber)
         {
             List<int[]> list = new List<int[]>();
             List<int> list2 = new List<int>();
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
-                if (Array.IndexOf(itemNunber[i], aisyou) != -1)
+                if (Array.IndexOf(itemNumber[i], aisyou) != -1)
                 {
-                    list.Add(itemNunber[i]);
+                    list.Add(itemNumber[i]);
                 }
             }
             foreach (int[] numArray in list)
@@ -145,13 +145,13 @@ namespace loto6
             return str;
         }
 
-        public List<KisGus> GetKisuMae5(List<int[]> itemNunber)
+        public List<KisGus> GetKisuMae5(List<int[]> itemNumber)
         {
             List<KisGus> list = new List<KisGus>();
-            List<KisGus> kisuGusu = this.GetKisuGusu(itemNunber);
+            List<KisGus> kisuGusu = this.GetKisuGusu(itemNumber);
             // Each entry sums the odd/even counts of draw i and the four draws before it. The
             // first four entries stay 0/0 because a full window is not available.
-            for (int i = itemNunber.Count - 1; i >= 0; i--)
+            for (int i = itemNumber.Count - 1; i >= 0; i--)
             {
                 KisGus item = new KisGus();
                 if (i >= 4)
@@ -188,21 +188,21 @@ namespace loto6
             return gus;
         }
 
-        public List<KisGus> GetKisuGusu(List<int[]> itemNunber)
+        public List<KisGus> GetKisuGusu(List<int[]> itemNumber)
         {
             List<KisGus> list = new List<KisGus>();
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
-                list.Add(this.MakeKS(itemNunber[i]));
+                list.Add(this.MakeKS(itemNumber[i]));
             }
             return list;
         }
 
-        public List<Daisyou> GetDaisyouMae5(List<int[]> itemNunber)
+        public List<Daisyou> GetDaisyouMae5(List<int[]> itemNumber)
         {
             List<Daisyou> list = new List<Daisyou>();
-            List<Daisyou> daisyou = this.GetDaisyou(itemNunber);
-            for (int i = itemNunber.Count - 1; i >= 0; i--)
+            List<Daisyou> daisyou = this.GetDaisyou(itemNumber);
+            for (int i = itemNumber.Count - 1; i >= 0; i--)
             {
                 Daisyou item = new Daisyou();
                 if (i >= 4)
@@ -220,16 +220,16 @@ namespace loto6
             return list;
         }
 
-        public List<Daisyou> GetDaisyou(List<int[]> itemNunber)
+        public List<Daisyou> GetDaisyou(List<int[]> itemNumber)
         {
             List<Daisyou> list = new List<Daisyou>();
-            for (int i = 0; i < itemNunber.Count; i++)
+            for (int i = 0; i < itemNumber.Count; i++)
             {
                 Daisyou item = new Daisyou();
                 // Reads only the first six entries, which skips a seventh bonus value.
                 for (int j = 0; j < 6; j++)
                 {
-                    if (itemNunber[i][j] >= 22)
+                    if (itemNumber[i][j] >= 22)
                     {
                         item.dai++;
                     }
@@ -249,10 +249,10 @@ namespace loto6
         /// draw. Slot 5 is then overwritten with the count of gaps under 10, and slot 6 with the
         /// sum of all six gaps.
         /// </summary>
-        public int[] GetMyTobi(List<int[]> itemNunber, int[] target)
+        public int[] GetMyTobi(List<int[]> itemNumber, int[] target)
         {
             int num = 0;
-            int num2 = itemNunber.Count - 1;
+            int num2 = itemNumber.Count - 1;
             int num3 = 0;
             int num4 = 0;
             int num5 = 0;
@@ -271,7 +271,7 @@ namespace loto6
                         // value or after 50 steps.
                         if ((num2 - num3) >= 0)
                         {
-                            num5 = ClassMakeNumber.IndexOf(itemNunber[num2 - num3], num);
+                            num5 = ClassMakeNumber.IndexOf(itemNumber[num2 - num3], num);
                         }
                         num3++;
                     }
@@ -297,7 +297,7 @@ namespace loto6
             return numArray2;
         }
 
-        public List<int> TonariList(List<int[]> itemNunber, int begin, int end, ref int ariCount, ref int nasiCount)
+        public List<int> TonariList(List<int[]> itemNumber, int begin, int end, ref int ariCount, ref int nasiCount)
         {
             int num = -1;
             List<int> list = new List<int>();
@@ -306,11 +306,11 @@ namespace loto6
                 num = -1;
                 // Only the lower number of the last consecutive pair is kept, and -1 means there
                 // is none.
-                for (int i = 0; i < (itemNunber[index].Length - 1); i++)
+                for (int i = 0; i < (itemNumber[index].Length - 1); i++)
                 {
-                    if ((itemNunber[index][i + 1] - itemNunber[index][i]) == 1)
+                    if ((itemNumber[index][i + 1] - itemNumber[index][i]) == 1)
                     {
-                        num = itemNunber[index][i];
+                        num = itemNumber[index][i];
                     }
                 }
                 if (num == -1)
@@ -326,17 +326,17 @@ namespace loto6
             return list;
         }
 
-        public List<List<int>> TonariList2(List<int[]> itemNunber, int begin, int end, ref int ariCount, ref int nasiCount)
+        public List<List<int>> TonariList2(List<int[]> itemNumber, int begin, int end, ref int ariCount, ref int nasiCount)
         {
             List<List<int>> list2 = new List<List<int>>();
             for (int index = begin; index < end; index++)
             {
                 List<int> item = new List<int>();
-                for (int i = 0; i < (itemNunber[index].Length - 1); i++)
+                for (int i = 0; i < (itemNumber[index].Length - 1); i++)
                 {
-                    if ((itemNunber[index][i + 1] - itemNunber[index][i]) == 1)
+                    if ((itemNumber[index][i + 1] - itemNumber[index][i]) == 1)
                     {
-                        item.Add(itemNunber[index][i]);
+                        item.Add(itemNumber[index][i]);
                     }
                 }
                 if (item.Count == 0)
@@ -370,10 +370,10 @@ namespace loto6
         /// seven entries and a limit of 90. Slot 7 holds the count of gaps under 10 among the first
         /// six, and slot 8 their sum. The output is reversed back to oldest-first order.
         /// </summary>
-        public List<int[]> GetTobisu(List<int[]> itemNunber)
+        public List<int[]> GetTobisu(List<int[]> itemNumber)
         {
             int num = 0;
-            int num2 = itemNunber.Count - 1;
+            int num2 = itemNumber.Count - 1;
             int num3 = 0;
             int num4 = 0;
             int num5 = 0;
@@ -387,7 +387,7 @@ namespace loto6
                     num6 = 0;
                     num4 = 0;
                     num5 = -1;
-                    num = itemNunber[num7][i];
+                    num = itemNumber[num7][i];
                     do
                     {
                         num4++;
@@ -395,7 +395,7 @@ namespace loto6
                         {
                             if ((num7 - num4) >= 0)
                             {
-                                num5 = ClassMakeNumber.IndexOf(itemNunber[num7 - num4], num);
+                                num5 = ClassMakeNumber.IndexOf(itemNumber[num7 - num4], num);
                             }
                         }
                         catch (Exception exception)

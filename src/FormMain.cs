@@ -38,7 +38,7 @@ namespace loto6
             ClassNewGetWeb web = new ClassNewGetWeb(url);
             List<string> loto6Data = new List<string>();
             // 過去の当選番号（6個とボーナス）。古い順
-            List<int[]> itemNunber = new List<int[]>();
+            List<int[]> itemNumber = new List<int[]>();
             foreach (string table in web.Bunkatu(web.kyotoSave(), "<table", "</table>"))
             {
                 // 回別、抽選日と7個の数字がそろった行だけ使う
@@ -47,19 +47,19 @@ namespace loto6
                 if (conv.Length == 9 && conv[0] != "" && conv[1] != "")
                 {
                     loto6Data.Add(line);
-                    itemNunber.Add(conv.Skip(2).Select(zalbenex.ToInt32).ToArray());
+                    itemNumber.Add(conv.Skip(2).Select(zalbenex.ToInt32).ToArray());
                 }
             }
             ClassTable.AddData(loto6Data);
             gridData.DataSource = ClassTable.dataSet1.Tables[0];
 
-            Vari.hikakuNunber = itemNunber.Select(t => t.Take(6).ToArray()).ToList();
+            Vari.hikakuNumber = itemNumber.Select(t => t.Take(6).ToArray()).ToList();
             ClassNumOrder numOrder = new ClassNumOrder();
-            List<int> zyunban = numOrder.GetZyunban(1, itemNunber.Count, itemNunber).Select(zalbenex.ToInt32).Where(i => i != 0).ToList();
+            List<int> zyunban = numOrder.GetZyunban(1, itemNumber.Count, itemNumber).Select(zalbenex.ToInt32).Where(i => i != 0).ToList();
             Vari.ScoreSyutugen = zyunban.Take(10).ToList();
             Vari.ScoreSyutugenNasi = zyunban.Skip(zyunban.Count - 10).ToList();
 
-            ClassMakeGraph.ChartMake(chart1, numOrder.NumberOrder(1, itemNunber.Count, itemNunber).su, 1, 44);
+            ClassMakeGraph.ChartMake(chart1, numOrder.NumberOrder(1, itemNumber.Count, itemNumber).su, 1, 44);
         }
 
         //予想

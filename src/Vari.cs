@@ -13,7 +13,7 @@ namespace loto6
         public static bool showPR = true;
 
         // 過去の当選番号（6個）。Judgmentの過去同一で比べる
-        public static List<int[]> hikakuNunber = new List<int[]>();
+        public static List<int[]> hikakuNumber = new List<int[]>();
 
         // Judgmentが読む採点用の番号
         public static List<int> ScoreSyutugen = new List<int>();

@@ -10,7 +10,7 @@ namespace loto6.Tests
         public void JudgmentScoresEachRuleWithTheReferenceLists()
         {
             int[] t = { 5, 12, 19, 24, 31, 38 };
-            Vari.hikakuNunber = new List<int[]> { new[] { 5, 12, 19, 24, 31, 38 } };
+            Vari.hikakuNumber = new List<int[]> { new[] { 5, 12, 19, 24, 31, 38 } };
             Vari.ScoreSyutugen = new List<int> { 5, 12, 40 };
             Vari.ScoreSyutugenNasi = new List<int> { 19 };
             Vari.ScoreTobi = new List<int>();
@@ -42,7 +42,7 @@ namespace loto6.Tests
         [Fact]
         public void JudgmentPenalisesRunsMultiplesAndLopsidedSets()
         {
-            Vari.hikakuNunber = new List<int[]>();
+            Vari.hikakuNumber = new List<int[]>();
             Vari.Syudan = new[] { 1, 20 };
 
             Dictionary<string, int> renban = ClassMakeNumber.Judgment(new[] { 10, 11, 12, 13, 14, 15 }, null);
