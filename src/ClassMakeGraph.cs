@@ -16,7 +16,7 @@ namespace loto6
 
             // Top of the current row. It starts at 20 and moves down only on even set indexes, so
             // the odd set shares the row of the even set before it.
-            int ze = 20;
+            int top = 20;
             Graphics g = null;
             SolidBrush sb = null;
 
@@ -43,7 +43,7 @@ namespace loto6
 
                 Bitmap bmp = new Bitmap(530, 280);
                 // Ball width and horizontal step. Balls are 37 high.
-                int kamo = 35;
+                int width = 35;
 
                 g = Graphics.FromImage(bmp);
                 sb = new SolidBrush(Color.Blue);
@@ -62,52 +62,52 @@ namespace loto6
                         case 4:
                         case 6:
                         case 8:
-                            int normal;
+                            int left;
                             if (i <= 0)
                             {
-                                normal = 40;
+                                left = 40;
 
                             }
                             else
                             {
-                                ze = ze + 55; normal = 40;
+                                top = top + 55; left = 40;
                             }
                             if (matrix[i, 0] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], left, top, width, 37);
                             if (matrix[i, 1] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + kamo, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], left + width, top, width, 37);
                             if (matrix[i, 2] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + kamo * 2, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], left + width * 2, top, width, 37);
                             if (matrix[i, 3] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + kamo * 3, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], left + width * 3, top, width, 37);
                             if (matrix[i, 4] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], left + width * 4, top, width, 37);
                             // Slots 5 and 6 are drawn only when the set is long enough, so the
                             // matrix is never read past its width.
                             if (hitotunokosuu > 5 && matrix[i, 5] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], left + width * 5, top, width, 37);
 
                             if (hitotunokosuu > 6 && matrix[i, 6] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], left + width * 6, top, width, 37);
                             break;
                         default:
-                            normal = 310;
+                            left = 310;
 
                             if (matrix[i, 0] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], left, top, width, 37);
                             if (matrix[i, 1] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + kamo, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], left + width, top, width, 37);
                             if (matrix[i, 2] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + kamo * 2, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], left + width * 2, top, width, 37);
                             if (matrix[i, 3] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + kamo * 3, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], left + width * 3, top, width, 37);
                             if (matrix[i, 4] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + kamo * 4, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], left + width * 4, top, width, 37);
                             if (hitotunokosuu > 5 && matrix[i, 5] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + kamo * 5, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], left + width * 5, top, width, 37);
 
                             if (hitotunokosuu > 6 && matrix[i, 6] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + kamo * 6, ze, kamo, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], left + width * 6, top, width, 37);
                             break;
                     }
 
@@ -155,7 +155,7 @@ namespace loto6
 
 
                 Bitmap bmp = new Bitmap(530, 280);
-                int ze = 20;
+                int top = 20;
 
                 g = Graphics.FromImage(bmp);
                 g.FillRectangle(Brushes.Blue, g.VisibleClipBounds);
@@ -169,50 +169,50 @@ namespace loto6
                         case 4:
                         case 6:
                         case 8:
-                            int normal;
+                            int left;
                             if (i <= 0)
                             {
-                                normal = 40;
+                                left = 40;
 
                             }
                             else
                             {
-                                ze = ze + 50; normal = 40;
+                                top = top + 50; left = 40;
                             }
                             if (matrix[i, 0] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], left, top, 39, 37);
                             if (matrix[i, 1] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + 39, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], left + 39, top, 39, 37);
                             if (matrix[i, 2] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + 39 * 2, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], left + 39 * 2, top, 39, 37);
                             if (matrix[i, 3] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], left + 39 * 3, top, 39, 37);
                             if (matrix[i, 4] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], left + 39 * 4, top, 39, 37);
                             if (hitotunokosuu > 5 && matrix[i, 5] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], left + 39 * 5, top, 39, 37);
 
                             if (hitotunokosuu > 6 && matrix[i, 6] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], left + 39 * 6, top, 39, 37);
                             break;
                         default:
-                            normal = 310;
+                            left = 310;
 
                             if (matrix[i, 0] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], normal, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 0] - 1], left, top, 39, 37);
                             if (matrix[i, 1] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], normal + 39, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 1] - 1], left + 39, top, 39, 37);
                             if (matrix[i, 2] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], normal + 39 * 2, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 2] - 1], left + 39 * 2, top, 39, 37);
                             if (matrix[i, 3] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], normal + 39 * 3, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 3] - 1], left + 39 * 3, top, 39, 37);
                             if (matrix[i, 4] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], normal + 39 * 4, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 4] - 1], left + 39 * 4, top, 39, 37);
                             if (hitotunokosuu > 5 && matrix[i, 5] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], normal + 39 * 5, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 5] - 1], left + 39 * 5, top, 39, 37);
 
                             if (hitotunokosuu > 6 && matrix[i, 6] > 0)
-                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], normal + 39 * 6, ze, 39, 37);
+                                g.DrawImage(imageList.Images[matrix[i, 6] - 1], left + 39 * 6, top, 39, 37);
                             break;
                     }
 

@@ -15,18 +15,18 @@ namespace loto6
         /// Counts adjacent pairs that differ by exactly one, so the input must be sorted ascending.
         /// For {3,4,5,10,11,20} the result is 3; an array of length 0 or 1 gives 0.
         /// </summary>
-        private static int IsRenban(int[] target)
+        private static int RenbanCount(int[] target)
         {
-            int num = 0;
-            int num3 = target.Length - 1;
-            for (int i = 0; i < num3; i++)
+            int count = 0;
+            int last = target.Length - 1;
+            for (int i = 0; i < last; i++)
             {
                 if ((target[i + 1] - target[i]) == 1)
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -55,18 +55,18 @@ namespace loto6
         /// {4,8,12,16,20,24} every step matches, giving Length-1 = 5. An empty array throws on
         /// target[0].
         /// </summary>
-        private static int IsBaisuu(int[] target)
+        private static int BaisuuCount(int[] target)
         {
-            int num = 0;
-            int num3 = target.Length - 1;
-            for (int i = 0; i < num3; i++)
+            int count = 0;
+            int last = target.Length - 1;
+            for (int i = 0; i < last; i++)
             {
                 if ((target[i] + target[0]) == target[i + 1])
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -75,15 +75,15 @@ namespace loto6
         /// </summary>
         public static bool IsSame(List<int[]> itemNumber, int[] target)
         {
-            bool flag = false;
+            bool same = false;
             for (int i = 0; i < itemNumber.Count; i++)
             {
                 if (itemNumber[i].SequenceEqual(target))
                 {
-                    flag = true;
+                    same = true;
                 }
             }
-            return flag;
+            return same;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace loto6
             }
             // Only a set where every step is a multiple step is penalised; a single break in the
             // pattern scores 1.
-            if (IsBaisuu(source) == (source.Length - 1))
+            if (BaisuuCount(source) == (source.Length - 1))
             {
                 dictionary["倍数"] = -100;
             }
@@ -114,7 +114,7 @@ namespace loto6
                 dictionary["倍数"] = 1;
             }
             // Only a fully consecutive set, such as 1..6, gets -100.
-            if (IsRenban(source) == (source.Length - 1))
+            if (RenbanCount(source) == (source.Length - 1))
             {
                 dictionary["連番"] = -100;
             }
@@ -124,12 +124,12 @@ namespace loto6
             }
             // MatchCount counts every occurrence, so a value repeated in Vari.ScoreSyutugen is
             // counted more than once. A count of 2 scores highest; 4 or more scores 0.
-            int num = MatchCount(Vari.ScoreSyutugen, source);
-            if ((num == 1) || (num == 3))
+            int count = MatchCount(Vari.ScoreSyutugen, source);
+            if ((count == 1) || (count == 3))
             {
                 dictionary["ランキング"] = 1;
             }
-            else if (num == 2)
+            else if (count == 2)
             {
                 dictionary["ランキング"] = 2;
             }
@@ -137,12 +137,12 @@ namespace loto6
             {
                 dictionary["ランキング"] = 0;
             }
-            num = MatchCount(Vari.ScoreSyutugenNasi, source);
-            if ((num == 1) || (num == 3))
+            count = MatchCount(Vari.ScoreSyutugenNasi, source);
+            if ((count == 1) || (count == 3))
             {
                 dictionary["出てない"] = 1;
             }
-            else if (num == 2)
+            else if (count == 2)
             {
                 dictionary["出てない"] = 2;
             }
@@ -195,26 +195,26 @@ namespace loto6
             // Counts members inside Vari.Syudan[0]..[1] up to 2. A third member in range resets
             // the score to -1, and a fourth raises it back to 0, so the final value depends on how
             // many hits there are.
-            foreach (int num2 in source)
+            foreach (int n in source)
             {
-                if (((num2 >= Vari.Syudan[0]) && (num2 <= Vari.Syudan[1])) && (dictionary["数字集団の偏り"] <= 1))
+                if (((n >= Vari.Syudan[0]) && (n <= Vari.Syudan[1])) && (dictionary["数字集団の偏り"] <= 1))
                 {
                     dictionary["数字集団の偏り"] = dictionary["数字集団の偏り"] + 1;
                     continue;
                 }
-                if (((num2 >= Vari.Syudan[0]) && (num2 <= Vari.Syudan[1])) && (dictionary["数字集団の偏り"] >= 2))
+                if (((n >= Vari.Syudan[0]) && (n <= Vari.Syudan[1])) && (dictionary["数字集団の偏り"] >= 2))
                 {
                     dictionary["数字集団の偏り"] = -1;
                 }
             }
-            int num4 = source.Sum();
+            int sum = source.Sum();
             // Sum bands for six numbers: 105..134 scores 2, 75..104 and 135..165 score 1, and
             // anything else scores -1. For example {5,12,19,24,31,38} sums to 129 and scores 2.
-            if ((num4 > 104) && (num4 <= 134))
+            if ((sum > 104) && (sum <= 134))
             {
                 dictionary["合計の偏り"] = 2;
             }
-            else if (((num4 >= 75) && (num4 <= 104)) || ((num4 >= 135) && (num4 <= 165)))
+            else if (((sum >= 75) && (sum <= 104)) || ((sum >= 135) && (sum <= 165)))
             {
                 dictionary["合計の偏り"] = 1;
             }
@@ -222,12 +222,12 @@ namespace loto6
             {
                 dictionary["合計の偏り"] = -1;
             }
-            num = MatchCount(Vari.ScoreTobi, source);
-            if ((num == 1) || (num == 3))
+            count = MatchCount(Vari.ScoreTobi, source);
+            if ((count == 1) || (count == 3))
             {
                 dictionary["飛び数"] = 2;
             }
-            else if (num == 2)
+            else if (count == 2)
             {
                 dictionary["飛び数"] = 3;
             }
@@ -236,27 +236,27 @@ namespace loto6
                 dictionary["飛び数"] = -1;
             }
             ClassYosouTane tane = new ClassYosouTane();
-            num = 0;
+            count = 0;
             // A new ClassYosouTane is created on every call only so that MatubiInt can be used; it
             // keeps no state.
-            foreach (int num3 in source)
+            foreach (int n in source)
             {
-                if (Vari.ScoreMatubi.Contains(tane.MatubiInt(num3)))
+                if (Vari.ScoreMatubi.Contains(tane.MatubiInt(n)))
                 {
-                    num++;
+                    count++;
                 }
             }
             // Counts members whose last digit appears in Vari.ScoreMatubi. Duplicate digits in
             // that list do not raise the count, because Contains is used.
-            if (num == 1)
+            if (count == 1)
             {
                 dictionary["末尾"] = 1;
             }
-            else if (num == 2)
+            else if (count == 2)
             {
                 dictionary["末尾"] = 2;
             }
-            else if (num > 2)
+            else if (count > 2)
             {
                 dictionary["末尾"] = 3;
             }
@@ -265,16 +265,16 @@ namespace loto6
                 dictionary["末尾"] = 0;
             }
             // Four or more hits are penalised, unlike the other MatchCount rules, which give 0.
-            num = MatchCount(Vari.ScorePasent, source);
-            if ((num == 1) || (num == 3))
+            count = MatchCount(Vari.ScorePasent, source);
+            if ((count == 1) || (count == 3))
             {
                 dictionary["パーセント"] = 2;
             }
-            else if (num == 2)
+            else if (count == 2)
             {
                 dictionary["パーセント"] = 3;
             }
-            else if (num >= 4)
+            else if (count >= 4)
             {
                 dictionary["パーセント"] = -1;
             }
@@ -316,15 +316,15 @@ namespace loto6
             Hashtable hashtable = new Hashtable(array.Length);
             for (int i = 0; i < array.Length; i++)
             {
-                int num3 = 0;
-                foreach (int num4 in n)
+                int count = 0;
+                foreach (int v in n)
                 {
-                    if (array[i] == num4)
+                    if (array[i] == v)
                     {
-                        num3++;
+                        count++;
                     }
                 }
-                hashtable[array[i]] = num3;
+                hashtable[array[i]] = count;
             }
             return hashtable;
         }
@@ -361,15 +361,15 @@ namespace loto6
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
             for (int i = 0; i < array.Length; i++)
             {
-                int num3 = 0;
-                foreach (int num4 in n)
+                int count = 0;
+                foreach (int v in n)
                 {
-                    if (array[i] == num4)
+                    if (array[i] == v)
                     {
-                        num3++;
+                        count++;
                     }
                 }
-                dictionary[array[i]] = num3;
+                dictionary[array[i]] = count;
             }
             return dictionary;
         }
@@ -389,16 +389,16 @@ namespace loto6
 
         public static int IndexOf(int[] n, int t)
         {
-            int num = -1;
+            int index = -1;
             // If t appears more than once, the last matching index is returned.
             for (int i = 0; i < n.Length; i++)
             {
                 if (n[i] == t)
                 {
-                    num = i;
+                    index = i;
                 }
             }
-            return num;
+            return index;
         }
 
         public static int Max(int[] n)
@@ -417,15 +417,15 @@ namespace loto6
 
         public static int Min(int[] n)
         {
-            int num2 = int.MaxValue;
+            int val = int.MaxValue;
             for (int i = 0; i < n.Length; i++)
             {
-                if (num2 > n[i])
+                if (val > n[i])
                 {
-                    num2 = n[i];
+                    val = n[i];
                 }
             }
-            return num2;
+            return val;
         }
 
         /// <summary>
@@ -434,12 +434,12 @@ namespace loto6
         /// </summary>
         public static double ToRoundDown(double dValue, int iDigits)
         {
-            double num = Math.Pow(10.0, iDigits);
+            double scale = Math.Pow(10.0, iDigits);
             if (dValue > 0.0)
             {
-                return (Math.Floor(dValue * num) / num);
+                return (Math.Floor(dValue * scale) / scale);
             }
-            return (Math.Ceiling(dValue * num) / num);
+            return (Math.Ceiling(dValue * scale) / scale);
         }
 
         /// <summary>

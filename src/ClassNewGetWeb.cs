@@ -13,7 +13,7 @@ namespace loto6
         public string _document;
         private WebBrowser webBrowser;
         private Timer timer1;
-        private int xx;
+        private int waitCount;
 
         public ClassNewGetWeb(string url)
         {
@@ -31,12 +31,12 @@ namespace loto6
             }
             catch
             {
-                RegistryKey key2 = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION");
-                RegistryKey key3 = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_DOCUMENT_COMPATIBLE_MODE");
-                key2.SetValue(Path.GetFileName(Application.ExecutablePath), 11000);
-                key3.SetValue(Path.GetFileName(Application.ExecutablePath), 110000);
-                key2.Close();
-                key3.Close();
+                RegistryKey emulation = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION");
+                RegistryKey documentMode = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_DOCUMENT_COMPATIBLE_MODE");
+                emulation.SetValue(Path.GetFileName(Application.ExecutablePath), 11000);
+                documentMode.SetValue(Path.GetFileName(Application.ExecutablePath), 110000);
+                emulation.Close();
+                documentMode.Close();
             }
             this.timer1 = new Timer();
             // A 2-second delay after DocumentCompleted gives page scripts time to run before the
@@ -105,13 +105,13 @@ namespace loto6
 
         /// <summary>
         /// Pumps messages while waiting, up to 100 × 500 ms, or about 50 seconds. On timeout it
-        /// returns an empty string. xx is never reset, so a second call does not wait again.
+        /// returns an empty string. waitCount is never reset, so a second call does not wait again.
         /// </summary>
         public string kyotoSave()
         {
-            while ((this._document == "") && (this.xx < 100))
+            while ((this._document == "") && (this.waitCount < 100))
             {
-                this.xx++;
+                this.waitCount++;
                 zalbenex.Sleep(500L, true);
             }
             return this._document.ToLower();

@@ -13,35 +13,35 @@ namespace loto6
         /// </summary>
         public int[] SyudanTane(int[] t)
         {
-            int[] numArray = new int[7];
+            int[] counts = new int[7];
             for (int i = 0; i < 7; i++)
             {
-                numArray[i] = 0;
+                counts[i] = 0;
             }
             for (int j = 0; j < 7; j++)
             {
                 if ((t[j] >= Vari.syudanRange[0]) && (t[j] <= Vari.syudanRange[1]))
                 {
-                    numArray[0]++;
+                    counts[0]++;
                 }
                 else if ((t[j] > Vari.syudanRange[1]) && (t[j] <= Vari.syudanRange[2]))
                 {
-                    numArray[1]++;
+                    counts[1]++;
                 }
                 else if ((t[j] > Vari.syudanRange[2]) && (t[j] <= Vari.syudanRange[3]))
                 {
-                    numArray[2]++;
+                    counts[2]++;
                 }
                 else if ((t[j] > Vari.syudanRange[3]) && (t[j] <= Vari.syudanRange[4]))
                 {
-                    numArray[3]++;
+                    counts[3]++;
                 }
                 else if ((t[j] > Vari.syudanRange[4]) && (t[j] <= Vari.syudanRange[5]))
                 {
-                    numArray[4]++;
+                    counts[4]++;
                 }
             }
-            return numArray;
+            return counts;
         }
 
         public List<int[]> Syudan(List<int[]> itemNumber)
@@ -72,23 +72,23 @@ namespace loto6
         /// </summary>
         private List<KeyValuePair<int, int>> Aisyou(int aisyou, List<int[]> itemNumber)
         {
-            List<int[]> list = new List<int[]>();
-            List<int> list2 = new List<int>();
+            List<int[]> draws = new List<int[]>();
+            List<int> numbers = new List<int>();
             for (int i = 0; i < itemNumber.Count; i++)
             {
                 if (Array.IndexOf(itemNumber[i], aisyou) != -1)
                 {
-                    list.Add(itemNumber[i]);
+                    draws.Add(itemNumber[i]);
                 }
             }
-            foreach (int[] numArray in list)
+            foreach (int[] draw in draws)
             {
-                foreach (int num2 in numArray)
+                foreach (int n in draw)
                 {
-                    list2.Add(num2);
+                    numbers.Add(n);
                 }
             }
-            return ClassMakeNumber.Distinct3(list2);
+            return ClassMakeNumber.Distinct3(numbers);
         }
 
         public List<SortedDictionary<int, int>> AisyouX2(List<int[]> itemNumber)
@@ -103,23 +103,23 @@ namespace loto6
 
         private SortedDictionary<int, int> AisyouX(int aisyou, List<int[]> itemNumber)
         {
-            List<int[]> list = new List<int[]>();
-            List<int> list2 = new List<int>();
+            List<int[]> draws = new List<int[]>();
+            List<int> numbers = new List<int>();
             for (int i = 0; i < itemNumber.Count; i++)
             {
                 if (Array.IndexOf(itemNumber[i], aisyou) != -1)
                 {
-                    list.Add(itemNumber[i]);
+                    draws.Add(itemNumber[i]);
                 }
             }
-            foreach (int[] numArray in list)
+            foreach (int[] draw in draws)
             {
-                foreach (int num2 in numArray)
+                foreach (int n in draw)
                 {
-                    list2.Add(num2);
+                    numbers.Add(n);
                 }
             }
-            return ClassMakeNumber.DistinctDictionary(list2.ToArray());
+            return ClassMakeNumber.DistinctDictionary(numbers.ToArray());
         }
 
         /// <summary>
@@ -251,69 +251,69 @@ namespace loto6
         /// </summary>
         public int[] GetMyTobi(List<int[]> itemNumber, int[] target)
         {
-            int num = 0;
-            int num2 = itemNumber.Count - 1;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num7 = 0;
-            int[] numArray2 = new int[7];
+            int number = 0;
+            int newest = itemNumber.Count - 1;
+            int step = 0;
+            int nearCount = 0;
+            int found = 0;
+            int total = 0;
+            int[] tobi = new int[7];
             for (int index = 0; index < 6; index++)
             {
-                num4 = 0;
-                num3 = 0;
-                num = target[index];
+                nearCount = 0;
+                step = 0;
+                number = target[index];
                 do
                 {
                     try
                     {
-                        // Past the oldest draw num5 is not refreshed, so the loop ends on a stale
+                        // Past the oldest draw, found is not refreshed, so the loop ends on a stale
                         // value or after 50 steps.
-                        if ((num2 - num3) >= 0)
+                        if ((newest - step) >= 0)
                         {
-                            num5 = ClassMakeNumber.IndexOf(itemNumber[num2 - num3], num);
+                            found = ClassMakeNumber.IndexOf(itemNumber[newest - step], number);
                         }
-                        num3++;
+                        step++;
                     }
                     catch (Exception exception)
                     {
-                        zalbenex.Message(num5 + ":" + num3 + "\n\n\n" + exception + "予想エラー");
+                        zalbenex.Message(found + ":" + step + "\n\n\n" + exception + "予想エラー");
                         return null;
                     }
                 }
-                while ((num5 == -1) && (num3 < 50));
-                numArray2[index] = num3 - 1;
+                while ((found == -1) && (step < 50));
+                tobi[index] = step - 1;
             }
-            for (int num11 = 0; num11 < 6; num11++)
+            for (int j = 0; j < 6; j++)
             {
-                if (numArray2[num11] < 10)
+                if (tobi[j] < 10)
                 {
-                    num4++;
+                    nearCount++;
                 }
-                num7 += numArray2[num11];
+                total += tobi[j];
             }
-            numArray2[5] = num4;
-            numArray2[6] = num7;
-            return numArray2;
+            tobi[5] = nearCount;
+            tobi[6] = total;
+            return tobi;
         }
 
         public List<int> TonariList(List<int[]> itemNumber, int begin, int end, ref int ariCount, ref int nasiCount)
         {
-            int num = -1;
+            int tonari = -1;
             List<int> list = new List<int>();
             for (int index = begin; index < end; index++)
             {
-                num = -1;
+                tonari = -1;
                 // Only the lower number of the last consecutive pair is kept, and -1 means there
                 // is none.
                 for (int i = 0; i < (itemNumber[index].Length - 1); i++)
                 {
                     if ((itemNumber[index][i + 1] - itemNumber[index][i]) == 1)
                     {
-                        num = itemNumber[index][i];
+                        tonari = itemNumber[index][i];
                     }
                 }
-                if (num == -1)
+                if (tonari == -1)
                 {
                     nasiCount++;
                 }
@@ -321,14 +321,14 @@ namespace loto6
                 {
                     ariCount++;
                 }
-                list.Add(num);
+                list.Add(tonari);
             }
             return list;
         }
 
         public List<List<int>> TonariList2(List<int[]> itemNumber, int begin, int end, ref int ariCount, ref int nasiCount)
         {
-            List<List<int>> list2 = new List<List<int>>();
+            List<List<int>> list = new List<List<int>>();
             for (int index = begin; index < end; index++)
             {
                 List<int> item = new List<int>();
@@ -347,22 +347,22 @@ namespace loto6
                 {
                     ariCount++;
                 }
-                list2.Add(item);
+                list.Add(item);
             }
-            return list2;
+            return list;
         }
 
         public string Tonari(int[] item)
         {
-            int num = -1;
+            int tonari = -1;
             for (int i = 0; i < (item.Length - 1); i++)
             {
                 if ((item[i + 1] - item[i]) == 1)
                 {
-                    num = item[i];
+                    tonari = item[i];
                 }
             }
-            return num.ToString();
+            return tonari.ToString();
         }
 
         /// <summary>
@@ -372,56 +372,56 @@ namespace loto6
         /// </summary>
         public List<int[]> GetTobisu(List<int[]> itemNumber)
         {
-            int num = 0;
-            int num2 = itemNumber.Count - 1;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            List<int[]> list2 = new List<int[]>();
-            for (int num7 = num2; num7 >= 0; num7--)
+            int number = 0;
+            int newest = itemNumber.Count - 1;
+            int total = 0;
+            int step = 0;
+            int found = 0;
+            int nearCount = 0;
+            List<int[]> list = new List<int[]>();
+            for (int index = newest; index >= 0; index--)
             {
-                int[] numArray = new int[9];
+                int[] tobi = new int[9];
                 for (int i = 0; i < 7; i++)
                 {
-                    num6 = 0;
-                    num4 = 0;
-                    num5 = -1;
-                    num = itemNumber[num7][i];
+                    nearCount = 0;
+                    step = 0;
+                    found = -1;
+                    number = itemNumber[index][i];
                     do
                     {
-                        num4++;
+                        step++;
                         try
                         {
-                            if ((num7 - num4) >= 0)
+                            if ((index - step) >= 0)
                             {
-                                num5 = ClassMakeNumber.IndexOf(itemNumber[num7 - num4], num);
+                                found = ClassMakeNumber.IndexOf(itemNumber[index - step], number);
                             }
                         }
                         catch (Exception exception)
                         {
-                            zalbenex.Message(num5 + ":" + num4 + "\n\n\n" + exception + "予想エラー");
+                            zalbenex.Message(found + ":" + step + "\n\n\n" + exception + "予想エラー");
                             return null;
                         }
                     }
-                    while ((num5 == -1) && (num4 < 90));
-                    numArray[i] = num4 - 1;
+                    while ((found == -1) && (step < 90));
+                    tobi[i] = step - 1;
                 }
-                num3 = 0;
+                total = 0;
                 for (int j = 0; j < 6; j++)
                 {
-                    if (numArray[j] < 10)
+                    if (tobi[j] < 10)
                     {
-                        num6++;
+                        nearCount++;
                     }
-                    num3 += numArray[j];
+                    total += tobi[j];
                 }
-                numArray[7] = num6;
-                numArray[8] = num3;
-                list2.Add(numArray);
+                tobi[7] = nearCount;
+                tobi[8] = total;
+                list.Add(tobi);
             }
-            list2.Reverse();
-            return list2;
+            list.Reverse();
+            return list;
         }
     }
 }
