@@ -56,7 +56,7 @@ namespace loto6
                 }
 
                 //元データをコピー
-                 for (int i = 0; i < 44; i++)
+                 for (int i = 0; i < wbData.su.Length; i++)
                  {
                      wbDataSub.su[i] = wbData.su[i];
                  }
