@@ -298,7 +298,7 @@ namespace loto6
                 {
                     kekka.Clear();
 
-                    int heikin = 0;
+                    int goukei = 0;
                     int count = 0;
                     do
                     {
@@ -308,11 +308,11 @@ namespace loto6
                         
                         count++;
                         //合計による正規化
-                        heikin = SumResult(kekka);
+                        goukei = SumResult(kekka);
 
                         ClassMakeNumber.DaisyusaKeisan(kekka.ToArray());
 
-                    } while (heikin < min || heikin > max);
+                    } while (goukei < min || goukei > max);
 
                     //順番に並び変える
                     kekka.Sort();
